@@ -110,13 +110,13 @@ namespace CTDT_CN_CapNhatCTDT
                     // MonBB rows are laid out as code, name, credits, so columns 0, 1 and 4 of
                     // CTCTDT are copied in that order.
                     MonBB.Rows.Add(CTCTDT.Rows[index][0], CTCTDT.Rows[index][1], CTCTDT.Rows[index][4]);
-                    listBox_MonBB.Items.Add(CTCTDT.Rows[index][4]);
+                    listBox_MonBB.Items.Add(CTCTDT.Rows[index][1]);
                 }
                 else { }
                 if (CTCTDT.Rows[index][5].ToString() == NgonNgu.CTDT.MonTC)
                 {
                     MonTC.Rows.Add(CTCTDT.Rows[index][0], CTCTDT.Rows[index][1], CTCTDT.Rows[index][4]);
-                    listBox_MonTC.Items.Add(CTCTDT.Rows[index][4]);
+                    listBox_MonTC.Items.Add(CTCTDT.Rows[index][1]);
                 }
                 else { }
                 // The grid row is removed before the table row so both are taken out at the same

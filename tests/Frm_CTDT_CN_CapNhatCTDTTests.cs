@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using CTDT_CN_CapNhatCTDT;
 using DevExpress.XtraEditors;
 using Microsoft.Data.Sqlite;
 using Xunit;

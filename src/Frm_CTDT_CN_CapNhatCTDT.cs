@@ -249,9 +249,9 @@ namespace CTDT_CN_CapNhatCTDT
                 {
                     try
                     {
-                        // The programme's stored courses are deleted before any insert, so a
-                        // failure part-way through the loop leaves only the rows inserted so far,
-                        // and the failure message does not undo that.
+                        // The delete and the inserts run in one transaction, so a failure part-way
+                        // through the loop leaves the programme's stored courses as they were.
+                        this.cTCTDTTableAdapter.BatDauGiaoDich();
                         this.cTCTDTTableAdapter.DeleteQuery_CTDT(gridLookUpEdit_CTDT.EditValue.ToString());
                         //Save on Database
 
@@ -272,6 +272,7 @@ namespace CTDT_CN_CapNhatCTDT
                             String MaCTCTDT_2 = NgonNgu.ThoiKhoaBieu.taoMaTuDong(MaCTCTDT_1, NgonNgu.CTDT.MaCTCTDT);
                             this.cTCTDTTableAdapter.InsertQuery_CTDT_MonHoc_HocKy(MaCTCTDT_2, gridLookUpEdit_CTDT.EditValue.ToString(), CTCTDT.Rows[j][0].ToString(), CTCTDT.Rows[j][2].ToString());
                         }
+                        this.cTCTDTTableAdapter.KetThucGiaoDich(true);
                         dataGridView_CTCTDT.Rows.Clear();
                         listBox_MonBB.Items.Clear();
                         listBox_MonTC.Items.Clear();
@@ -282,8 +283,9 @@ namespace CTDT_CN_CapNhatCTDT
                     }
                     catch
                     {
-                        // Any failure in the delete or the inserts ends up here, and the screen
-                        // keeps its lists so the user can try again.
+                        // Any failure in the delete or the inserts ends up here: they are rolled
+                        // back, and the screen keeps its lists so the user can try again.
+                        this.cTCTDTTableAdapter.KetThucGiaoDich(false);
                         MessageBox.Show(NgonNgu.CTDT.LuuThatBai, NgonNgu.CTDT.ThongBao);
                     }
                 }

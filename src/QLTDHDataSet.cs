@@ -36,12 +36,34 @@ namespace CTDT_CN_CapNhatCTDT
 namespace CTDT_CN_CapNhatCTDT.QLTDHDataSetTableAdapters
 {
     /// <summary>
-    /// Runs each query on its own connection to Properties.Settings.Default.QLTDHConnectionString;
-    /// the values go in as the parameters @p0, @p1, ...
+    /// Runs each query on its own connection to Properties.Settings.Default.QLTDHConnectionString, or, between
+    /// BatDauGiaoDich and KetThucGiaoDich, on the connection of that transaction; the values go in as the
+    /// parameters @p0, @p1, ...
     /// </summary>
     public abstract class TableAdapterCoSo
     {
+        private SqliteTransaction giaoDich;
+
         public bool ClearBeforeFill { get; set; }
+
+        public void BatDauGiaoDich()
+        {
+            giaoDich = MoKetNoi().BeginTransaction();
+        }
+
+        /// <summary>
+        /// Commits the transaction when luu is true, else rolls it back, and closes its connection.
+        /// </summary>
+        public void KetThucGiaoDich(bool luu)
+        {
+            SqliteTransaction dangMo = giaoDich;
+            giaoDich = null;
+            if (dangMo == null) return;
+            using (SqliteConnection ketNoi = dangMo.Connection)
+            {
+                if (luu) dangMo.Commit(); else dangMo.Rollback();
+            }
+        }
 
         protected int NapBang(DataTable bang, string sql, params object[] thamSo)
         {
@@ -49,7 +71,8 @@ namespace CTDT_CN_CapNhatCTDT.QLTDHDataSetTableAdapters
             {
                 bang.Clear();
             }
-            using (SqliteConnection ketNoi = MoKetNoi())
+            SqliteConnection ketNoi = MoKetNoi();
+            using (giaoDich == null ? ketNoi : null)
             using (SqliteDataReader docDuLieu = TaoLenh(ketNoi, sql, thamSo).ExecuteReader())
             {
                 int truoc = bang.Rows.Count;
@@ -67,23 +90,26 @@ namespace CTDT_CN_CapNhatCTDT.QLTDHDataSetTableAdapters
 
         protected int ChayLenh(string sql, params object[] thamSo)
         {
-            using (SqliteConnection ketNoi = MoKetNoi())
+            SqliteConnection ketNoi = MoKetNoi();
+            using (giaoDich == null ? ketNoi : null)
             {
                 return TaoLenh(ketNoi, sql, thamSo).ExecuteNonQuery();
             }
         }
 
-        private static SqliteConnection MoKetNoi()
+        private SqliteConnection MoKetNoi()
         {
+            if (giaoDich != null) return giaoDich.Connection;
             SqliteConnection ketNoi = new SqliteConnection(Properties.Settings.Default.QLTDHConnectionString);
             ketNoi.Open();
             return ketNoi;
         }
 
-        private static SqliteCommand TaoLenh(SqliteConnection ketNoi, string sql, object[] thamSo)
+        private SqliteCommand TaoLenh(SqliteConnection ketNoi, string sql, object[] thamSo)
         {
             SqliteCommand lenh = ketNoi.CreateCommand();
             lenh.CommandText = sql;
+            lenh.Transaction = giaoDich;
             for (int i = 0; i < thamSo.Length; i++)
             {
                 lenh.Parameters.AddWithValue("@p" + i, thamSo[i]);

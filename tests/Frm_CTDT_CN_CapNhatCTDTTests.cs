@@ -248,6 +248,7 @@ namespace CTDT_CN_CapNhatCTDT.Tests
             Bam("simpleButton_Luu", "Yes", "OK");
 
             Assert.Equal(NgonNgu.CTDT.LuuThatBai, thongBao[1]);
+            Assert.Equal(CTCTDTBanDau, CTCTDTDaLuu());
             Assert.Equal(new[] { "Toán Cao Cấp|HK1", "Trí Tuệ Nhân Tạo|HK3" }, DongLuoi());
             Assert.Equal(3, MonBB.Items.Count);
         }

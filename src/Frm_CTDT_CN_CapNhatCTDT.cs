@@ -13,6 +13,8 @@ namespace CTDT_CN_CapNhatCTDT
         /// HK is never read or written in this class.
         /// </summary>
         int[] HK = new int[10];
+        // The programme whose courses are on screen.
+        String MaCTDT = null;
         public Frm_CTDT_CN_CapNhatCTDT()
         {
             InitializeComponent();
@@ -39,8 +41,7 @@ namespace CTDT_CN_CapNhatCTDT
         private void gridLookUpEdit_CTDT_EditValueChanged(object sender, EventArgs e)
         {
             // Anything on screen is discarded only after the user agrees; if they refuse, the
-            // lists keep the old programme's courses even though the new programme now shows in
-            // the lookup.
+            // lookup goes back to the programme whose courses the lists keep.
             if (MonBB.Rows.Count != 0 || MonTC.Rows.Count != 0 || CTCTDT.Rows.Count != 0)
             {
                 DialogResult dr = MessageBox.Show(NgonNgu.CTDT.ChonCTDTKhac, NgonNgu.CTDT.ThongBao, MessageBoxButtons.YesNo);
@@ -53,6 +54,7 @@ namespace CTDT_CN_CapNhatCTDT
                         MonBB = this.monHoc_CTDT_LoaiMonTableAdapter.GetData_CTDT_LoaiMon(NgonNgu.CTDT.MonBB, gridLookUpEdit_CTDT.EditValue.ToString());
                         MonTC = this.monHoc_CTDT_LoaiMonTableAdapter.GetData_CTDT_LoaiMon(NgonNgu.CTDT.MonTC, gridLookUpEdit_CTDT.EditValue.ToString());
                         CTCTDT = dataTable_CTDTTableAdapter.GetData_CTDT(gridLookUpEdit_CTDT.EditValue.ToString());
+                        MaCTDT = gridLookUpEdit_CTDT.EditValue.ToString();
                         listBox_MonBB.Items.Clear();
                         listBox_MonTC.Items.Clear();
                         // The lists and grid are cleared before refilling, and the tables are
@@ -76,7 +78,12 @@ namespace CTDT_CN_CapNhatCTDT
                     }
                     catch { }
                 }
-                else { }
+                else
+                {
+                    gridLookUpEdit_CTDT.EditValueChanged -= gridLookUpEdit_CTDT_EditValueChanged;
+                    gridLookUpEdit_CTDT.EditValue = MaCTDT;
+                    gridLookUpEdit_CTDT.EditValueChanged += gridLookUpEdit_CTDT_EditValueChanged;
+                }
             }
             else
             {
@@ -84,6 +91,7 @@ namespace CTDT_CN_CapNhatCTDT
                 MonBB = this.monHoc_CTDT_LoaiMonTableAdapter.GetData_CTDT_LoaiMon(NgonNgu.CTDT.MonBB, gridLookUpEdit_CTDT.EditValue.ToString());
                 MonTC = this.monHoc_CTDT_LoaiMonTableAdapter.GetData_CTDT_LoaiMon(NgonNgu.CTDT.MonTC, gridLookUpEdit_CTDT.EditValue.ToString());
                 CTCTDT = dataTable_CTDTTableAdapter.GetData_CTDT(gridLookUpEdit_CTDT.EditValue.ToString());
+                MaCTDT = gridLookUpEdit_CTDT.EditValue.ToString();
                 for (int i = 0; i < MonBB.Rows.Count; i++)
                 {
                     listBox_MonBB.Items.Add(MonBB.Rows[i][1].ToString());

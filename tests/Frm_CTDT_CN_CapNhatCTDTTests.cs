@@ -158,8 +158,13 @@ namespace CTDT_CN_CapNhatCTDT.Tests
             LookUp.EditValue = "CNTT";
 
             Assert.Equal(2, thongBao.Count);
+            Assert.Equal("KTPM", LookUp.EditValue);
             Assert.Equal(new[] { "Lập Trình C|HK2" }, DongLuoi());
             Assert.Equal(3, MonBB.Items.Count);
+
+            // Saving then writes the courses on screen to the programme they belong to.
+            Bam("simpleButton_Luu", "Yes", "OK");
+            Assert.Equal(new[] { "CTCTDT00001 CNTT MH001 HK01", "CTCTDT00002 CNTT MH005 HK03", "CTCTDT00003 KTPM MH002 HK02" }, CTCTDTDaLuu());
         }
 
         [Fact]

@@ -76,7 +76,10 @@ namespace CTDT_CN_CapNhatCTDT
                             dataGridView_CTCTDT.Rows.Add(CTCTDT.Rows[i][1].ToString(), CTCTDT.Rows[i][3].ToString());
                         }
                     }
-                    catch { }
+                    catch
+                    {
+                        MessageBox.Show(NgonNgu.CTDT.NapThatBai, NgonNgu.CTDT.ThongBao);
+                    }
                 }
                 else
                 {

@@ -9,6 +9,7 @@ namespace NgonNgu
         public const string ChuaChonHocKy = "Chưa chọn học kỳ cho môn học ở dòng ";
         public const string LuuThanhCong = "Lưu thành công.";
         public const string LuuThatBai = "Lưu thất bại.";
+        public const string NapThatBai = "Không tải được môn học của chương trình đào tạo này.";
         // MaNhomMon of required and elective courses.
         public const string MonBB = "BB";
         public const string MonTC = "TC";

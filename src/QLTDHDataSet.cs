@@ -105,11 +105,10 @@ namespace CTDT_CN_CapNhatCTDT.QLTDHDataSetTableAdapters
             return ketNoi;
         }
 
-        private SqliteCommand TaoLenh(SqliteConnection ketNoi, string sql, object[] thamSo)
+        private static SqliteCommand TaoLenh(SqliteConnection ketNoi, string sql, object[] thamSo)
         {
             SqliteCommand lenh = ketNoi.CreateCommand();
             lenh.CommandText = sql;
-            lenh.Transaction = giaoDich;
             for (int i = 0; i < thamSo.Length; i++)
             {
                 lenh.Parameters.AddWithValue("@p" + i, thamSo[i]);

@@ -6,9 +6,9 @@ namespace CTDT_CN_CapNhatCTDT
 {
     public partial class Frm_CTDT_CN_CapNhatCTDT : Form
     {
-        System.Data.DataTable CTCTDT = new System.Data.DataTable();
-        System.Data.DataTable MonBB = new System.Data.DataTable();
-        System.Data.DataTable MonTC = new System.Data.DataTable();
+        DataTable CTCTDT = new DataTable();
+        DataTable MonBB = new DataTable();
+        DataTable MonTC = new DataTable();
         /// <summary>
         /// HK is never read or written in this class.
         /// </summary>
@@ -272,7 +272,7 @@ namespace CTDT_CN_CapNhatCTDT
                             // Runs once per row, after the previous insert, so every new code is
                             // built from the code the last insert wrote; moving this query out of
                             // the loop would give every row the same code.
-                            System.Data.DataTable dataTable_CTCTDT = this.cTCTDTTableAdapter.GetDataBy_MaCTCTDT_1();
+                            DataTable dataTable_CTCTDT = this.cTCTDTTableAdapter.GetDataBy_MaCTCTDT_1();
                             if (dataTable_CTCTDT.Rows.Count != 0)
                             {
                                 MaCTCTDT_1 = dataTable_CTCTDT.Rows[0][0].ToString();

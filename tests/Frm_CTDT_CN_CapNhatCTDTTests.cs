@@ -164,7 +164,7 @@ namespace CTDT_CN_CapNhatCTDT.Tests
 
             // Saving then writes the courses on screen to the programme they belong to.
             Bam("simpleButton_Luu", "Yes", "OK");
-            Assert.Equal(new[] { "CTCTDT00001 CNTT MH001 HK01", "CTCTDT00002 CNTT MH005 HK03", "CTCTDT00003 KTPM MH002 HK02" }, CTCTDTDaLuu());
+            Assert.Equal(CTCTDTBanDau, CTCTDTDaLuu());
         }
 
         [Fact]
